@@ -1,0 +1,6 @@
+namespace CAILV.Model
+{
+    class ConnectToServer
+    {
+    }
+}
