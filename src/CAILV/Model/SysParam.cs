@@ -61,6 +61,9 @@ namespace CAILV.Model
             myPro.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
             myPro.StartInfo.FileName = sFileName;
             myPro.StartInfo.Arguments = System.Text.Encoding.GetEncoding("big5").GetString(System.Text.Encoding.GetEncoding("big5").GetBytes(sArgument));
+            //Mono 在 Unix 上以 shell 規則拆解參數字串，反斜線須跳脫才能保留路徑
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                myPro.StartInfo.Arguments = myPro.StartInfo.Arguments.Replace("\\", "\\\\");
             myPro.Start();
             myPro.WaitForExit();
             myPro.Close();
@@ -71,6 +74,9 @@ namespace CAILV.Model
             myPro.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
             myPro.StartInfo.FileName = sFileName;
             myPro.StartInfo.Arguments = System.Text.Encoding.GetEncoding("big5").GetString(System.Text.Encoding.GetEncoding("big5").GetBytes(sArgument));
+            //Mono 在 Unix 上以 shell 規則拆解參數字串，反斜線須跳脫才能保留路徑
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                myPro.StartInfo.Arguments = myPro.StartInfo.Arguments.Replace("\\", "\\\\");
             myPro.Start();
         }
         public static void DeleteFolder(string sFolderPath)

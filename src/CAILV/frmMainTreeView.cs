@@ -219,7 +219,7 @@ namespace CAILV
 
         private void frmMainTreeView_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if(SysParam.LoginStudent.sID!="A23456789")
+            if(SysParam.LoginStudent.sID!="A234567890")
                 SysParam.LoginStudent.Logout();
         }
 
@@ -706,9 +706,9 @@ namespace CAILV
                     arguments = arguments + SkillPracticeItem.sFileName + "|";
                     arguments = arguments + SkillPracticeItem.sKindName + "|";
                     if (SkillPracticeItem.sAPName.ToUpper().Contains("LIBREOFFICE"))
-                        SysParam.DoProcessWait(Application.StartupPath + "\\CSFLO.exe ", arguments);
+                        SysParam.DoProcessWait(Application.StartupPath + "\\CSFLO.exe", arguments);
                     else
-                        SysParam.DoProcessWait(Application.StartupPath + "\\BELVIFEN" + SysParam.sCAIMode + ".exe ", arguments);
+                        SysParam.DoProcessWait(Application.StartupPath + "\\BELVIFEN" + SysParam.sCAIMode + ".exe", arguments);
 
                     btnPractice.Enabled = true;
                     dgView.Enabled = true;
