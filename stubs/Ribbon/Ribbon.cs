@@ -269,7 +269,6 @@ namespace System.Windows.Forms
             if (tab == _selected)
             {
                 head.BackColor = SystemColors.Window;
-                head.BorderStyle = BorderStyle.FixedSingle;
             }
             head.Click += (s, e) => { _selected = tab; OnItemChanged(); };
             return head;
