@@ -37,7 +37,7 @@ namespace System.Windows.Forms
 
     #region 集合
 
-    /// <summary>Ribbon 元素集合：加入或移除元素時通知擁有者</summary>
+    /// <summary>Ribbon 元素集合：加入元素時通知擁有者</summary>
     public class RibbonItemCollection<T> : Collection<T>
     {
         private readonly Action<T> _attach;
@@ -50,9 +50,6 @@ namespace System.Windows.Forms
         }
 
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); _attach(item); _changed(); }
-        protected override void SetItem(int index, T item) { base.SetItem(index, item); _attach(item); _changed(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); _changed(); }
-        protected override void ClearItems() { base.ClearItems(); _changed(); }
     }
 
     #endregion
@@ -231,7 +228,7 @@ namespace System.Windows.Forms
         private void Rebuild()
         {
             Interlocked.Exchange(ref _rebuildPending, 0);
-            if (_selected == null || !_selected.Visible || !Tabs.Contains(_selected))
+            if (_selected == null || !_selected.Visible)
             {
                 _selected = null;
                 foreach (RibbonTab tab in Tabs)
