@@ -633,6 +633,7 @@ namespace CAILV {
             this.dgView.Size = new System.Drawing.Size(598, 273);
             this.dgView.TabIndex = 0;
             this.dgView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgView_CellClick);
+            this.dgView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgView_CellContentClick);
             this.dgView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgView_CellValueChanged);
             this.dgView.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgView_CurrentCellDirtyStateChanged);
             // 

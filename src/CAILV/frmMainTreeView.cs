@@ -1271,6 +1271,16 @@ namespace CAILV
             }
         }
 
+        private void dgView_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            //Mono 在滑鼠按下時即觸發 CellClick，勾選方塊放開後才切換且不觸發 CurrentCellDirtyStateChanged：在此確認勾選
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+                return;
+            dgView.EndEdit();
+            if (!dgView.MultiSelect)
+                dgView_CellClick(sender, e);
+        }
+
         /// <summary>
         /// DataGridView
         /// </summary>

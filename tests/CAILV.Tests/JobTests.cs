@@ -70,7 +70,7 @@ namespace CAILV.Tests
                 UI.Select(frm, "術科\\文書處理-Word 2016");
                 Assert.Contains("系統會將待編修檔複製到「\\ANS.BELVIFEN」", UI.Get<TextBox>(frm, "txtNotice").Text);
                 UI.Select(frm, "術科\\文書處理-Word 2016\\第一類 文件編輯");
-                UI.Tick(frm, 0);
+                Assert.Equal(false, UI.Tick(frm, 1, 0).Rows[1].Cells[0].Value);
                 UI.Answer();
                 UI.Click(frm, "btnPractice");
                 Assert.Equal("待編修檔案路徑：\\ANS.BELVIFEN\\", UI.Seen[0]);

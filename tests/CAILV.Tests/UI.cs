@@ -166,11 +166,12 @@ namespace CAILV.Tests
         }
 
         /// <summary>
-        /// 按下按鈕或功能區按鈕
+        /// 按下按鈕或功能區按鈕（按鈕取得焦點，如滑鼠點選）
         /// </summary>
         public static void Click(object frm, string sName)
         {
             object objButton = Get<object>(frm, sName);
+            (objButton as Control)?.Focus();
             objButton.GetType().GetMethod("PerformClick").Invoke(objButton, null);
         }
 
@@ -191,13 +192,19 @@ namespace CAILV.Tests
         }
 
         /// <summary>
-        /// 勾選表格的列
+        /// 以滑鼠點選表格列的勾選方塊：表格取得焦點，如 Mono 送出的一次點選，按下、放開、點選
         /// </summary>
         public static DataGridView Tick(Form frm, params int[] iRows)
         {
             DataGridView dg = Get<DataGridView>(frm, "dgView");
+            dg.Focus();
             foreach (int i in iRows)
-                dg.Rows[i].Cells[0].Value = true;
+            {
+                System.Drawing.Rectangle rect = dg.GetCellDisplayRectangle(0, i, false);
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0);
+                foreach (string sEvent in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(DataGridView).GetMethod(sEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dg, new object[] { e });
+            }
             return dg;
         }
 
