@@ -13,6 +13,8 @@ namespace CAILV {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing && (TimerShow != null))
+                TimerShow.Dispose();
             base.Dispose(disposing);
         }
 

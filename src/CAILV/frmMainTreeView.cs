@@ -129,7 +129,7 @@ namespace CAILV
             if (SysParam.sExamType == "ITE" || SysParam.sExamType == "EEC")
             {
                 SubjectList_Course = objSubjects.GetSubjects((short)2);//學科
-                rPanelSkill.Enabled = false;
+                this.Invoke(new Action(() => rPanelSkill.Enabled = false));
             }
             else
             {
@@ -144,6 +144,12 @@ namespace CAILV
         private void bkw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.Enabled = true;
+            if (e.Error != null)//科目載入失敗
+            {
+                MessageBox.Show("無法取得科目資訊：" + e.Error.Message, "系統訊息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Application.Exit();
+                return;
+            }
             Writelog("---準備連線教師機");
             if (Convert.ToInt32(SysParam.sVersionNo) >= 3)
             {
@@ -296,13 +302,15 @@ namespace CAILV
                 foreach (var SI in SubjectItem)
                 {               
                     dir = new DirectoryInfo(sSourceDir + "\\" + SI.SkillFolderName + "\\" + SI.PaparNo);
+                    if (!dir.Exists)
+                        continue;//未安裝試題：沒有 STD 也沒有 STD.7z
                     dirsSTD = dir.GetDirectories("STD", SearchOption.AllDirectories);
                     filesSTD = dir.GetFiles("STD.7z", SearchOption.AllDirectories);
                     if (dirsSTD.Length != filesSTD.Length)
                         bResult = false;//遺失
                 }
             }
-            catch (Exception){}            
+            catch (Exception) { bResult = false; }//無法讀取
             Writelog("---術科答案檔準備完成");
             return bResult;
         }
@@ -315,6 +323,11 @@ namespace CAILV
         {
             try
             {
+                if (this.InvokeRequired)//Threading Timer 在執行緒集區上執行
+                {
+                    this.BeginInvoke(new Action<object>(TimerShowTask), obj);
+                    return;
+                }
                 StatusLabelTime.Text = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             }
             catch { }
@@ -430,7 +443,8 @@ namespace CAILV
             Subject sItem = (Subject)dgRow.Tag;
             if (_sSubFunction == SubFunction.LVTABC.ToString()) //課程模式 
             {
-                if (txtCoursePracticeCount.Text == "" || Convert.ToInt32(txtCoursePracticeCount.Text) == 0)
+                int iCount;
+                if (!int.TryParse(txtCoursePracticeCount.Text, out iCount) || iCount == 0)
                 {                    
                     MessageBox.Show("請輸入練習題數", "系統訊息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txtCoursePracticeCount.Focus();
@@ -606,7 +620,7 @@ namespace CAILV
                 //解壓縮答案檔
                 if (!System.IO.File.Exists(Application.StartupPath + "\\ZIPSTD.exe"))
                     throw new Exception("缺少必要的檔案，無法複製參考答案");
-                SysParam.DoProcessWait(Application.StartupPath + "\\ZIPSTD.exe", "e " + sZipFile + " " + sTarget);
+                SysParam.DoProcessWait(Application.StartupPath + "\\ZIPSTD.exe", "e \"" + sZipFile + "\" " + sTarget);
             }
             catch (Exception ex)
             {
@@ -964,7 +978,7 @@ namespace CAILV
             if (tvSubject.Nodes[iRootIndex].Nodes.Count == 0)
                 tvSubject.SelectedNode = tvSubject.Nodes[iRootIndex];
             else
-                tvSubject.SelectedNode = tvSubject.Nodes[iRootIndex].Nodes[iNodeIndex];
+                tvSubject.SelectedNode = tvSubject.Nodes[iRootIndex].Nodes[Math.Min(iNodeIndex, tvSubject.Nodes[iRootIndex].Nodes.Count - 1)];
             tvSubject.EndUpdate();     
             dgView_ShowContent(tvSubject.SelectedNode);
         }
@@ -1757,8 +1771,12 @@ namespace CAILV
                                 client.Close();
                                 DisplayResults("良好  教師端IP：(" + SysParam.sTeacherIP + ")");//從這得到回應
                             }
+                            else
+                                throw new Exception(myStr);
                         }
                     }
+                    else
+                        throw new Exception("管理端未回應");
 
                 }
             }

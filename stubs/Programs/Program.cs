@@ -119,11 +119,8 @@ namespace CAILVStub
                 return 1;
             }
 
-            //路徑含空白時會被拆開：以 ".7z " 分開 7z 檔與目的資料夾
-            string sRest = string.Join(" ", args, 1, args.Length - 1);
-            int iPos = sRest.ToLower().IndexOf(".7z ");
-            string sZipFile = iPos < 0 ? args[1] : sRest.Substring(0, iPos + 3);
-            string sTarget = iPos < 0 ? string.Join(" ", args, 2, args.Length - 2) : sRest.Substring(iPos + 4);
+            string sZipFile = args[1];
+            string sTarget = args[2];
 
             //7z 不在 Mono 之下，要換成本機路徑；參考答案在 7z 裡的子資料夾要保留，所以用 x
             Process objProcess = new Process();

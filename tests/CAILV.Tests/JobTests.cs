@@ -152,6 +152,16 @@ namespace CAILV.Tests
                 Assert.Equal(new[] { "確定刪除勾選的成績", "成績共計刪除 2 筆" }, UI.Seen);
                 Assert.Empty(tv.Nodes[0].Nodes);
                 Assert.Equal("S", new Student { sID = "A234567890" }.Scores.Single().ScoreType);
+
+                //刪除清單中最後一個科目的全部成績：改選前一個科目
+                XDocument doc = XDocument.Load(Path.Combine(UI.sDir, "CAILVData.xml"));
+                doc.Root.Add(new XElement("Score", new XAttribute("No", "5"), new XAttribute("sID", "A234567890"), new XAttribute("ScoreType", "S"), new XAttribute("AP", "Photoshop CS6")));
+                doc.Save(Path.Combine(UI.sDir, "CAILVData.xml"));
+                UI.Click(frm, "rBtnScoreManage");
+                UI.Select(frm, "術科\\Photoshop CS6");
+                UI.Tick(frm, 0);
+                UI.Click(frm, "btnDeleteScore");
+                Assert.Equal("Word 2016", tv.SelectedNode.Text);
             });
         }
 

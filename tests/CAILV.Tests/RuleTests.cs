@@ -58,9 +58,9 @@ namespace CAILV.Tests
                 UI.Click(frm, "btnPractice");
                 Assert.Equal(new[] { "找不到符合的術科練習檔案" }, UI.Seen);
 
-                //有 STD.7z：以 ZIPSTD 解壓縮參考答案
-                UI.Lay(@"CSFDATA\TQC\PHOTOSHOP\PS6\TQC01\PSD01\EXAM\PSD01\PSD01.jpg");
-                string sSTD = Path.GetDirectoryName(UI.Lay(@"CSFDATA\TQC\PHOTOSHOP\PS6\TQC01\PSD01\STD\PSD01\PSD01.psd"));
+                //有 STD.7z：以 ZIPSTD 解壓縮參考答案（路徑含空白）
+                UI.Lay(@"CSFDATA\TQC\PHOTOSHOP\PS6\TQC 01\PSD01\EXAM\PSD01\PSD01.jpg");
+                string sSTD = Path.GetDirectoryName(UI.Lay(@"CSFDATA\TQC\PHOTOSHOP\PS6\TQC 01\PSD01\STD\PSD01\PSD01.psd"));
                 Process.Start(new ProcessStartInfo("7z", "a -bso0 STD.7z PSD01") { WorkingDirectory = Path.GetDirectoryName(sSTD), UseShellExecute = false }).WaitForExit();
                 Directory.Delete(sSTD, true);
                 UI.Answer();

@@ -50,6 +50,8 @@ namespace CAILV.Model
             p.StartInfo.CreateNoWindow = true;
 
             p.Start();
+            p.BeginOutputReadLine();//讀走輸出，避免緩衝區滿時子程序停住
+            p.BeginErrorReadLine();
             p.StandardInput.WriteLine(Command);
             p.StandardInput.WriteLine("exit");
             p.WaitForExit();
@@ -78,6 +80,7 @@ namespace CAILV.Model
             if (Environment.OSVersion.Platform == PlatformID.Unix)
                 myPro.StartInfo.Arguments = myPro.StartInfo.Arguments.Replace("\\", "\\\\");
             myPro.Start();
+            myPro.Close();
         }
         public static void DeleteFolder(string sFolderPath)
         {
