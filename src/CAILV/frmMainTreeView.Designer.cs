@@ -39,10 +39,10 @@ namespace CAILV {
             this.rPanelJPN = new System.Windows.Forms.RibbonPanel();
             this.rPanelENG = new System.Windows.Forms.RibbonPanel();
             this.rPanelNUM = new System.Windows.Forms.RibbonPanel();
-            this.rPanelOfflineSoce = new System.Windows.Forms.RibbonPanel();
+            this.rPanelOfflineScore = new System.Windows.Forms.RibbonPanel();
             this.ribbonTabStudent = new System.Windows.Forms.RibbonTab();
             this.rPanelLoginID = new System.Windows.Forms.RibbonPanel();
-            this.rBtnlLoginID = new System.Windows.Forms.RibbonButton();
+            this.rBtnLoginID = new System.Windows.Forms.RibbonButton();
             this.rPanelNewID = new System.Windows.Forms.RibbonPanel();
             this.rBtnNewID = new System.Windows.Forms.RibbonButton();
             this.rPanelScoreManage = new System.Windows.Forms.RibbonPanel();
@@ -185,7 +185,7 @@ namespace CAILV {
             this.ribbonTabKeyinExam.Panels.Add(this.rPanelJPN);
             this.ribbonTabKeyinExam.Panels.Add(this.rPanelENG);
             this.ribbonTabKeyinExam.Panels.Add(this.rPanelNUM);
-            this.ribbonTabKeyinExam.Panels.Add(this.rPanelOfflineSoce);
+            this.ribbonTabKeyinExam.Panels.Add(this.rPanelOfflineScore);
             this.ribbonTabKeyinExam.Text = "技能認證";
             // 
             // rPanelCHN
@@ -204,10 +204,10 @@ namespace CAILV {
             // 
             this.rPanelNUM.Text = "數字輸入";
             // 
-            // rPanelOfflineSoce
+            // rPanelOfflineScore
             // 
-            this.rPanelOfflineSoce.FlowsTo = System.Windows.Forms.RibbonPanelFlowDirection.Right;
-            this.rPanelOfflineSoce.Text = "離線評分";
+            this.rPanelOfflineScore.FlowsTo = System.Windows.Forms.RibbonPanelFlowDirection.Right;
+            this.rPanelOfflineScore.Text = "離線評分";
             // 
             // ribbonTabStudent
             // 
@@ -219,15 +219,15 @@ namespace CAILV {
             // rPanelLoginID
             // 
             this.rPanelLoginID.ButtonMoreVisible = false;
-            this.rPanelLoginID.Items.Add(this.rBtnlLoginID);
+            this.rPanelLoginID.Items.Add(this.rBtnLoginID);
             this.rPanelLoginID.Text = "";
             // 
-            // rBtnlLoginID
+            // rBtnLoginID
             // 
-            this.rBtnlLoginID.Image = ((System.Drawing.Image)(resources.GetObject("rBtnlLoginID.Image")));
-            this.rBtnlLoginID.SmallImage = ((System.Drawing.Image)(resources.GetObject("rBtnlLoginID.SmallImage")));
-            this.rBtnlLoginID.Text = "登入身分";
-            this.rBtnlLoginID.Click += new System.EventHandler(this.rBtnlLoginID_Click);
+            this.rBtnLoginID.Image = ((System.Drawing.Image)(resources.GetObject("rBtnLoginID.Image")));
+            this.rBtnLoginID.SmallImage = ((System.Drawing.Image)(resources.GetObject("rBtnLoginID.SmallImage")));
+            this.rBtnLoginID.Text = "登入身分";
+            this.rBtnLoginID.Click += new System.EventHandler(this.rBtnLoginID_Click);
             // 
             // rPanelNewID
             // 
@@ -720,11 +720,11 @@ namespace CAILV {
         private System.Windows.Forms.RibbonPanel rPanelJPN;
         private System.Windows.Forms.RibbonPanel rPanelENG;
         private System.Windows.Forms.RibbonPanel rPanelNUM;
-        private System.Windows.Forms.RibbonPanel rPanelOfflineSoce;
+        private System.Windows.Forms.RibbonPanel rPanelOfflineScore;
         private System.Windows.Forms.RibbonTab ribbonTabTeacher;
         private System.Windows.Forms.RibbonPanel rPanelCollectScore;
         private System.Windows.Forms.RibbonButton rBtnCollectScore;
-        private System.Windows.Forms.RibbonButton rBtnlLoginID;
+        private System.Windows.Forms.RibbonButton rBtnLoginID;
         private System.Windows.Forms.RibbonButton rBtnNewID;
         private System.Windows.Forms.RibbonPanel rPanelSetting;
         private System.Windows.Forms.StatusStrip statusStrip1;

@@ -75,7 +75,7 @@ namespace CAILV
 
             //使用者專區
             ribbonTabStudent.Text = LocRM.GetString("MENUStudent");
-            rBtnlLoginID.Text = LocRM.GetString("MENUStudentLogon");
+            rBtnLoginID.Text = LocRM.GetString("MENUStudentLogon");
             rBtnNewID.Text = LocRM.GetString("MENUStudentData");
             rBtnScoreManage.Text = LocRM.GetString("MENUStudentScore");
             rBtnNetTest.Text = LocRM.GetString("MENUStudentNetExam");
@@ -862,7 +862,7 @@ namespace CAILV
             }
         }
 
-        private void rBtnlLoginID_Click(object sender, EventArgs e)
+        private void rBtnLoginID_Click(object sender, EventArgs e)
         {
             string sID = SysParam.LoginStudent.sID;
 

@@ -110,7 +110,7 @@ namespace CAILV.Tests
                 new Student { sID = "A123456789", sStuName = "王小明", sClassName = "資一甲", sClassNum = "5" }.Save();
                 frmMainTreeView frm = UI.Open();
                 UI.Answer(UI.Fill("btnLogin", "txtID", "Z999"), null, UI.Fill("btnLogin", "txtID", "A123456789"));
-                UI.Click(frm, "rBtnlLoginID");
+                UI.Click(frm, "rBtnLoginID");
                 UI.Wait(() => frm.Text.Contains("使用者：王小明 已登入") && UI.Pinged(frm));
                 Assert.Equal("登入身分", UI.Seen[0]);
                 Assert.StartsWith("查無此身分", UI.Seen[1]);
@@ -249,7 +249,7 @@ namespace CAILV.Tests
                 UI.Open().Close();
                 frmMainTreeView frm = UI.Open();
                 UI.Answer(UI.Fill("btnLogin", "txtID", "A123456789"));
-                UI.Click(frm, "rBtnlLoginID");
+                UI.Click(frm, "rBtnLoginID");
                 frm.Close();
                 var Records = XDocument.Load(Path.Combine(UI.sDir, "CAILVData.xml")).Root.Elements("Record")
                     .Select(x => (string)x.Attribute("sID") + " " + (string)x.Attribute("Action"));
