@@ -128,7 +128,7 @@ namespace CAILV
             Writelog("---準備取得科目 GetSubjects()");
             if (SysParam.sExamType == "ITE" || SysParam.sExamType == "EEC")
             {
-                SubjectList_Course = objSubjects.GetSubjects((short)2);//學科
+                SubjectList_Course = objSubjects.GetSubjects(2);//學科
                 this.Invoke(new Action(() => rPanelSkill.Enabled = false));
             }
             else
@@ -802,7 +802,7 @@ namespace CAILV
                              select info.Name;
                 if (result.Count() > 0)
                 {
-                    string sSTDFolder = result.FirstOrDefault().ToString();
+                    string sSTDFolder = result.FirstOrDefault();
                     sEXAMDir = sEXAMDir + "\\" + sSTDFolder;
                     sEXAMDir = sEXAMDir + "\\" + ThisSubject.DirNo + Convert.ToInt32(sFileNo.Substring(0, 1)).ToString("00");
                     sEXAMDir = sEXAMDir + "\\EXAM\\" + ThisSubject.DirNo + Convert.ToInt32(sFileNo.Substring(0, 1)).ToString("00") + "\\";
@@ -970,8 +970,7 @@ namespace CAILV
             int iRootIndex = 0;
             if (tvSubject.SelectedNode.Level > 0)
                 iRootIndex = tvSubject.SelectedNode.Parent.Index;
-            int iNodeIndex = 0;
-            iNodeIndex = tvSubject.SelectedNode.Index;
+            int iNodeIndex = tvSubject.SelectedNode.Index;
             
             rBtnScoreManage.PerformClick();
             tvSubject.ExpandAll();
@@ -1353,7 +1352,7 @@ namespace CAILV
                     dgRow.Cells[1].Value = Dr.Key;
                     dgRow.Cells[2].Value = Dr.Value.ToString();                      
                     dgRow.Tag = tNode.Tag;
-                    iSum += Convert.ToInt32(Dr.Value);
+                    iSum += Dr.Value;
                     dgView.Rows.Add(dgRow);
                     dgRow.Dispose();
                 }
