@@ -273,7 +273,7 @@ namespace CAILV
             //Subjects
             TimerShowTask(null);//先執行
             TimerCallback callback = new TimerCallback(TimerShowTask);//委派
-            TimerShow = new System.Threading.Timer(callback, null, 1000, 1000);//每1000蠆 Task一次
+            TimerShow = new System.Threading.Timer(callback, null, 1000, 1000);//每1000毫秒 Task一次
             
 
             //Subjects       
@@ -1806,7 +1806,7 @@ namespace CAILV
         }
 
         /// <summary>
-        /// 存取連線牲的資料，如發送的訊息、收到的訊息等。
+        /// 存取連線時的資料，如發送的訊息、收到的訊息等。
         /// </summary>
         internal class StateObject
         {
