@@ -20,7 +20,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J2_MainWindowShowsSubjectsVersionAndClock()
+        public void MainWindowShowsSubjectsVersionAndClock()
         {
             UI.Run(() =>
             {
@@ -35,7 +35,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J3_CoursePracticeStartsCourseTraining()
+        public void CoursePracticeStartsCourseTraining()
         {
             UI.Run(() =>
             {
@@ -60,7 +60,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J4_SkillPracticeCopiesExamFiles()
+        public void SkillPracticeCopiesExamFiles()
         {
             UI.Run(() =>
             {
@@ -79,7 +79,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J5_SkillScoreShowsScoreTxt()
+        public void SkillScoreShowsScoreTxt()
         {
             UI.Run(() =>
             {
@@ -103,7 +103,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J7_LoginChangesUser()
+        public void LoginChangesUser()
         {
             UI.Run(() =>
             {
@@ -118,7 +118,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J8_EditIDBecomesUser()
+        public void EditIDBecomesUser()
         {
             UI.Run(() =>
             {
@@ -135,7 +135,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J9_DeleteTickedScores()
+        public void DeleteTickedScores()
         {
             UI.Run(() =>
             {
@@ -166,7 +166,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J10_ConnectionSettingReachesTeacher()
+        public void ConnectionSettingReachesTeacher()
         {
             UI.Run(() =>
             {
@@ -183,7 +183,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J11_MockExamStartsCAITestOrAsksForTeacher()
+        public void MockExamStartsCAITestOrAsksForTeacher()
         {
             UI.Run(() =>
             {
@@ -202,7 +202,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J12_TeacherConsoleStartsSuperVision()
+        public void TeacherConsoleStartsSuperVision()
         {
             UI.Run(() =>
             {
@@ -214,7 +214,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J13_UpdateStartsUpdateAndCloses()
+        public void UpdateStartsUpdateAndCloses()
         {
             UI.Run(() =>
             {
@@ -227,7 +227,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J15_RegisterAndModifyRegistration()
+        public void RegisterAndModifyRegistration()
         {
             UI.Run(() =>
             {
@@ -241,7 +241,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J16_CloseLogsOutUser()
+        public void CloseLogsOutUser()
         {
             UI.Run(() =>
             {

@@ -6,7 +6,7 @@ using Xunit;
 namespace CAILV.Tests
 {
     /// <summary>
-    /// J1：以 mono 執行 CAILV.exe，由 WriteLog=Y 的記錄看啟動到哪裡
+    /// 以 mono 執行 CAILV.exe，由 WriteLog=Y 的記錄看啟動到哪裡
     /// </summary>
     public class StartTests
     {
@@ -38,7 +38,7 @@ namespace CAILV.Tests
         }
 
         [Fact]
-        public void J1_StartChecksRunParameters()
+        public void StartChecksRunParameters()
         {
             Assert.Contains("準備開啟主畫面", Start("LV", "準備開啟主畫面"));
             string sLog = Start("KeyIn", "程式啟動");
